@@ -1,0 +1,55 @@
+using System;
+using System.IO;
+using System.Runtime.Loader;
+using FastReport;
+using FastReport.Export.PdfSimple;
+
+namespace FpxToPdfConverter
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            // With no input path the program returns without output and with exit code 0, so
+            // callers cannot tell this from success.
+            if (args.Length < 1) return;
+
+            string inputFile = args[0];
+            // Without a second argument the PDF goes beside the input with its extension replaced,
+            // e.g. "out/a.fpx" becomes "out/a.pdf".
+            string outputFile = args.Length > 1 ? args[1] : Path.ChangeExtension(inputFile, ".pdf");
+
+            try
+            {
+                ConvertFpxToPdf(inputFile, outputFile);
+            }
+            catch (Exception)
+            {
+                // Exit code 1 covers both a missing file and any load or export failure; no
+                // message is printed.
+                Environment.Exit(1);
+            }
+        }
+
+        static void ConvertFpxToPdf(string fpxFilePath, string pdfFilePath)
+        {
+            if (!File.Exists(fpxFilePath))
+            {
+                throw new FileNotFoundException($"Файл не найден: {fpxFilePath}");
+            }
+
+            using (Report report = new Report())
+            {
+                // LoadPrepared reads an already built report, so no data sources are needed.
+                report.LoadPrepared(fpxFilePath);
+                var pdfExport = new PDFSimpleExport();
+                pdfExport.ShowProgress = false;
+                pdfExport.Subject = "FastReport PDF Export";
+                pdfExport.Title = Path.GetFileNameWithoutExtension(fpxFilePath);
+                report.Export(pdfExport, pdfFilePath);
+            }
+
+            Console.WriteLine($"Файл {fpxFilePath} успешно конвертирован в {pdfFilePath}");
+        }
+    }
+}
