@@ -10,9 +10,11 @@ namespace FpxToPdfConverter
     {
         static void Main(string[] args)
         {
-            // With no input path the program returns without output and with exit code 0, so
-            // callers cannot tell this from success.
-            if (args.Length < 1) return;
+            if (args.Length < 1)
+            {
+                Console.Error.WriteLine("Использование: FpxToPdfConverter <input.fpx> [output.pdf]");
+                Environment.Exit(1);
+            }
 
             string inputFile = args[0];
             // Without a second argument the PDF goes beside the input with its extension replaced,
@@ -23,10 +25,11 @@ namespace FpxToPdfConverter
             {
                 ConvertFpxToPdf(inputFile, outputFile);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // Exit code 1 covers both a missing file and any load or export failure; no
-                // message is printed.
+                // message is lost: it goes to standard error.
+                Console.Error.WriteLine(ex.Message);
                 Environment.Exit(1);
             }
         }
